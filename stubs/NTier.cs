@@ -141,15 +141,14 @@ namespace GeneXus.Data.NTier {
 }
 
 namespace GeneXus.Data.NTier.ADO {
+   /* A cursor's SQL; its name is the generated one that the helper's comments cite. */
    public class CursorDef
    {
-      public string name ;
       public string stmt ;
 
       public CursorDef( string name ,
                         string stmt )
       {
-         this.name = name;
          this.stmt = stmt;
       }
 
