@@ -66,7 +66,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       public GeneXus.Utils.GxContentInfo GetContentInfo( )
       {
-         return (GeneXus.Utils.GxContentInfo)(null) ;
+         return null ;
       }
 
       public bool Reindex( )
@@ -134,12 +134,12 @@ namespace GeneXus.Programs.wwpbaseobjects {
             AV19GXV1 = 1;
             while ( AV19GXV1 <= AV11TrnContext.gxTpr_Attributes.Count )
             {
-               AV17TrnContextAtt = ((SdtWWPTransactionContext_Attribute)AV11TrnContext.gxTpr_Attributes.Item(AV19GXV1));
+               AV17TrnContextAtt = AV11TrnContext.gxTpr_Attributes.Item(AV19GXV1);
                if ( StringUtil.StrCmp(AV17TrnContextAtt.gxTpr_Attributename, "SecUserPadre") == 0 )
                {
                   AV16Insert_SecUserPadre = (short)(NumberUtil.Val( AV17TrnContextAtt.gxTpr_Attributevalue, "."));
                }
-               AV19GXV1 = (int)(AV19GXV1+1);
+               AV19GXV1 = AV19GXV1+1;
             }
          }
       }
@@ -247,7 +247,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
             GX_msglist.addItem("El valor de Sec User Mail no coincide con el patrón especificado", "OutOfRange", 1, "");
             AnyError = 1;
          }
-         if ( ! ( (DateTime.MinValue==A219SecUserTokenFecha) || ( A219SecUserTokenFecha >= context.localUtil.YMDHMSToT( (short)(1753), (short)(1), (short)(1), (short)(0), (short)(0), (short)(0)) ) ) )
+         if ( ! ( (DateTime.MinValue==A219SecUserTokenFecha) || ( A219SecUserTokenFecha >= context.localUtil.YMDHMSToT( 1753, 1, 1, 0, 0, 0) ) ) )
          {
             GX_msglist.addItem("Campo Sec User Token Fecha fuera de rango", "OutOfRange", 1, "");
             AnyError = 1;
@@ -580,7 +580,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          if ( AnyError != 0 )
          {
             context.wjLoc = "";
-            context.nUserReturn = (short)(0);
+            context.nUserReturn = 0;
          }
       }
 
@@ -741,7 +741,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          Z216SecUserMail = "";
          Z217SecUserKey = "";
          Z218SecUserToken = "";
-         Z219SecUserTokenFecha = (DateTime)(DateTime.MinValue);
+         Z219SecUserTokenFecha = DateTime.MinValue;
          Z152SecUserPadre = 0;
       }
 
@@ -799,11 +799,11 @@ namespace GeneXus.Programs.wwpbaseobjects {
          obj15.gxTpr_Secuserkey_Z = Z217SecUserKey;
          obj15.gxTpr_Secusertoken_Z = Z218SecUserToken;
          obj15.gxTpr_Secusertokenfecha_Z = Z219SecUserTokenFecha;
-         obj15.gxTpr_Secuserpadre_N = (short)(Convert.ToInt16(n152SecUserPadre));
-         obj15.gxTpr_Secusermail_N = (short)(Convert.ToInt16(n216SecUserMail));
-         obj15.gxTpr_Secuserkey_N = (short)(Convert.ToInt16(n217SecUserKey));
-         obj15.gxTpr_Secusertoken_N = (short)(Convert.ToInt16(n218SecUserToken));
-         obj15.gxTpr_Secusertokenfecha_N = (short)(Convert.ToInt16(n219SecUserTokenFecha));
+         obj15.gxTpr_Secuserpadre_N = Convert.ToInt16(n152SecUserPadre);
+         obj15.gxTpr_Secusermail_N = Convert.ToInt16(n216SecUserMail);
+         obj15.gxTpr_Secuserkey_N = Convert.ToInt16(n217SecUserKey);
+         obj15.gxTpr_Secusertoken_N = Convert.ToInt16(n218SecUserToken);
+         obj15.gxTpr_Secusertokenfecha_N = Convert.ToInt16(n219SecUserTokenFecha);
          obj15.gxTpr_Mode = Gx_mode;
       }
 
@@ -1163,7 +1163,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
       public void SetSDT( GxSilentTrnSdt sdt ,
                           short sdtToBc )
       {
-         if ( (object)sdt != bcwwpbaseobjects_SecUser )
+         if ( sdt != bcwwpbaseobjects_SecUser )
          {
             bcwwpbaseobjects_SecUser = (SdtSecUser)(sdt);
             if ( StringUtil.StrCmp(bcwwpbaseobjects_SecUser.gxTpr_Mode, "") == 0 )
@@ -1258,8 +1258,8 @@ namespace GeneXus.Programs.wwpbaseobjects {
          A217SecUserKey = "";
          Z218SecUserToken = "";
          A218SecUserToken = "";
-         Z219SecUserTokenFecha = (DateTime)(DateTime.MinValue);
-         A219SecUserTokenFecha = (DateTime)(DateTime.MinValue);
+         Z219SecUserTokenFecha = DateTime.MinValue;
+         A219SecUserTokenFecha = DateTime.MinValue;
          BC000C5_A141SecUserId = new short[1] ;
          BC000C5_A149SecUserName = new string[] {""} ;
          BC000C5_A150SecUserPassword = new string[] {""} ;
