@@ -106,21 +106,15 @@ namespace GeneXus.Programs.wwpbaseobjects {
          AV9IsAuthorized = true;
          if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
          {
-            GXt_boolean1 = AV9IsAuthorized;
-            new secisauthbyfunctionalitykey(context ).execute(  "WWSecUser_Insert", out  GXt_boolean1) ;
-            AV9IsAuthorized = GXt_boolean1;
+            new secisauthbyfunctionalitykey(context ).execute(  "WWSecUser_Insert", out  AV9IsAuthorized) ;
          }
          if ( StringUtil.StrCmp(Gx_mode, "UPD") == 0 )
          {
-            GXt_boolean1 = AV9IsAuthorized;
-            new secisauthbyfunctionalitykey(context ).execute(  "WWSecUser_Update", out  GXt_boolean1) ;
-            AV9IsAuthorized = GXt_boolean1;
+            new secisauthbyfunctionalitykey(context ).execute(  "WWSecUser_Update", out  AV9IsAuthorized) ;
          }
          if ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 )
          {
-            GXt_boolean1 = AV9IsAuthorized;
-            new secisauthbyfunctionalitykey(context ).execute(  "WWSecUser_Delete", out  GXt_boolean1) ;
-            AV9IsAuthorized = GXt_boolean1;
+            new secisauthbyfunctionalitykey(context ).execute(  "WWSecUser_Delete", out  AV9IsAuthorized) ;
          }
          if ( ! AV9IsAuthorized )
          {
@@ -1428,7 +1422,6 @@ namespace GeneXus.Programs.wwpbaseobjects {
       private DateTime Z219SecUserTokenFecha ;
       private DateTime A219SecUserTokenFecha ;
       private bool AV9IsAuthorized ;
-      private bool GXt_boolean1 ;
       private bool Z166SecUserCargaPolizas ;
       private bool A166SecUserCargaPolizas ;
       private bool n216SecUserMail ;
