@@ -5,7 +5,7 @@ using GeneXus.Programs.wwpbaseobjects;
 using GeneXus.Utils;
 using Xunit;
 namespace GeneXus.Programs.Tests {
-   /* The jobs of the SecUser business component, through SdtSecUser on a context joined as the example joins it.
+   /* The operations of the SecUser business component, through SdtSecUser on a context joined as the example joins it.
       Each test rolls its context back, or deletes what it committed; user names are its own. */
    public class secuser_bctests
    {
