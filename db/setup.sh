@@ -8,7 +8,16 @@ if ! command -v pg_ctlcluster >/dev/null; then
 fi
 ver=$(ls /usr/lib/postgresql | sort -n | tail -n 1)
 pg_lsclusters -h | grep -q "^$ver main " || pg_createcluster "$ver" main
-pg_lsclusters -h | grep -q "^$ver main .* online" || pg_ctlcluster "$ver" main start
+if ! pg_lsclusters -h | grep -q "^$ver main .* online"; then
+  # A server stopped by a kill can leave its socket lock file behind while its process still exits: wait for that, then drop it.
+  for lock in /var/run/postgresql/.s.PGSQL.*.lock; do
+    [ -e "$lock" ] || continue
+    pid=$(head -n 1 "$lock"); n=0
+    while [ $n -lt 30 ] && [ "$(cat "/proc/$pid/comm" 2>/dev/null)" = postgres ]; do sleep 1; n=$((n+1)); done
+    rm -f "$lock"
+  done
+  pg_ctlcluster "$ver" main start
+fi
 setting() { grep -o '"Default": *"[^"]*"' ../src/appsettings.json | sed -n "s/.*[\";]$1=\([^;\"]*\).*/\1/p"; }
 db=$(setting Database); user=$(setting Username); password=$(setting Password)
 sql() { runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qtA "$@"; }
